@@ -1,0 +1,48 @@
+using System;
+
+/// <summary>
+/// Wraps a string for the interpreter; null is stored as is.
+/// </summary>
+internal sealed class StringValue : ValueHolder {
+	private string text;
+	public string GetText() {
+		return text;
+	}
+	public void SetText(string value) {
+		text = value;
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object GetBoxedValue() {
+		return GetText();
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void SetValue(object _aj_value) {
+		// Throws InvalidCastException for any non-string other than null.
+		SetText((string) _aj_value);
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind GetKind() {
+		return ValueKind.String;
+	}
+	public override ValueHolder Merge(ValueHolder _aj_value) {
+		SetTag(_aj_value.GetTag());
+		switch (_aj_value.GetKind()) {
+			default:
+				throw new System.ArgumentOutOfRangeException();
+			case ValueKind.String:
+				SetText(((StringValue) _aj_value).GetText());
+				break;
+			case ValueKind.Constant:
+				// A constant that does not hold a string makes this cast throw.
+				SetText((string) ((ConstantCell) _aj_value).GetValue());
+				break;
+		}
+		return this;
+	}
+	public override ValueHolder Copy() {
+		StringValue cloneObject = new StringValue();
+		cloneObject.SetText(text);
+		cloneObject.SetTag(GetTag());
+		return cloneObject;
+	}
+}

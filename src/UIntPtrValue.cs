@@ -1,0 +1,80 @@
+using System;
+
+/// <summary>
+/// Holds a native unsigned integer for the interpreter; Merge converts other kinds into it.
+/// </summary>
+internal sealed class UIntPtrValue : ValueHolder {
+	private nuint storedValue;
+	public nuint GetValue() {
+		return storedValue;
+	}
+	public void SetValue(nuint value) {
+		storedValue = value;
+	}
+	public override ValueHolder Copy() {
+		UIntPtrValue cloneObject = new UIntPtrValue();
+		cloneObject.SetValue(storedValue);
+		cloneObject.SetTag(GetTag());
+		return cloneObject;
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object GetBoxedValue() {
+		return GetValue();
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void SetValue(object _aj_value) {
+		SetValue((nuint) _aj_value);
+	}
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind GetKind() {
+		return ValueKind.UIntPtr;
+	}
+	public override ValueHolder Merge(ValueHolder _aj_value) {
+		// The tag is taken from the source before the kind is checked, so it stays changed even
+		// when the kind is rejected.
+		SetTag(_aj_value.GetTag());
+		switch (_aj_value.GetKind()) {
+			default:
+				throw new System.ArgumentOutOfRangeException();
+			case ValueKind.UIntPtr:
+				SetValue(((UIntPtrValue) _aj_value).GetValue());
+				break;
+			case ValueKind.Byte:
+				SetValue((nuint) ((ByteValue) _aj_value).Value());
+				break;
+			case ValueKind.Int32:
+				// Going through ulong reinterprets negatives: -1 becomes all ones, not an error.
+				SetValue((nuint) (ulong) ((IntegerValue) _aj_value).GetValue());
+				break;
+			case ValueKind.SByte:
+				// Through uint, an sbyte of -1 becomes 0xFFFFFFFF, not a full-width all-ones
+				// value.
+				SetValue((nuint) (uint) ((SByteBox) _aj_value).GetValue());
+				break;
+			case ValueKind.IntPtr:
+				SetValue((nuint) ((NativeIntValue) _aj_value).GetValue());
+				break;
+			case ValueKind.Int64:
+				SetValue((nuint) (ulong) ((Int64Value) _aj_value).GetLongValue());
+				break;
+			case ValueKind.UInt64:
+				SetValue((nuint) ((ULongValue) _aj_value).Value());
+				break;
+			case ValueKind.Constant:
+				SetValue((nuint) ((ConstantCell) _aj_value).GetValue());
+				break;
+			case ValueKind.Single:
+				// Floating values are truncated toward zero, so 3.9 is stored as 3.
+				SetValue((nuint) (ulong) ((FloatHolder) _aj_value).GetValue());
+				break;
+			case ValueKind.Double:
+				SetValue((nuint) (ulong) ((DoubleHolder) _aj_value).GetValue());
+				break;
+			case ValueKind.Boolean:
+				// true is stored as 1 and false as 0.
+				SetValue((nuint) System.Convert.ToUInt64(((BoolValue) _aj_value).GetValue()));
+				break;
+		}
+		return this;
+	}
+}
