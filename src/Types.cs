@@ -23,11 +23,11 @@ sealed class ByteValue : ValueHolder // uint8
     {
         var copy = new ByteValue();
         copy.Value(value);
-        copy.Tag(Tag());
+        copy.SetTag(GetTag());
         return copy;
     }
 
-    public override object BoxedValue()
+    public override object GetBoxedValue()
     {
         return Value();
     }
@@ -56,7 +56,7 @@ sealed class ByteValue : ValueHolder // uint8
     {
         // The source tag is copied before the kind check. When an unsupported kind throws, this
         // holder has already taken the new tag but kept its old value.
-        Tag(source.Tag());
+        SetTag(source.GetTag());
         switch (source.GetKind())
         {
             case ValueKind.Bool:
@@ -189,7 +189,7 @@ sealed class ULongValue : ValueHolder // uint64
         value = a;
     }
 
-    public override object BoxedValue()
+    public override object GetBoxedValue()
     {
         return Value();
     }
@@ -210,7 +210,7 @@ sealed class ULongValue : ValueHolder // uint64
     {
         var copy = new ULongValue();
         copy.Value(value);
-        copy.Tag(Tag());
+        copy.SetTag(GetTag());
         return copy;
     }
 
@@ -223,7 +223,7 @@ sealed class ULongValue : ValueHolder // uint64
     {
         // The tag is taken before the switch. If the switch throws, the tag has changed but the
         // value has not.
-        Tag(source.Tag());
+        SetTag(source.GetTag());
         switch (source.GetKind())
         {
             case ValueKind.Bool:
@@ -350,7 +350,7 @@ public static class Resources
 /// </summary>
 abstract class EmptyValue : ValueHolder
 {
-    public override object BoxedValue()
+    public override object GetBoxedValue()
     {
         throw new System.InvalidOperationException();
     }

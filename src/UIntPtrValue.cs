@@ -51,7 +51,7 @@ internal sealed class UIntPtrValue : ValueHolder {
 				// value.
 				SetValue((nuint) (uint) ((SByteBox) _aj_value).GetValue());
 				break;
-			case ValueKind.IntPtr:
+			case ValueKind.NativeInt:
 				SetValue((nuint) ((NativeIntValue) _aj_value).GetValue());
 				break;
 			case ValueKind.Int64:
@@ -63,7 +63,7 @@ internal sealed class UIntPtrValue : ValueHolder {
 			case ValueKind.Constant:
 				SetValue((nuint) ((ConstantCell) _aj_value).GetValue());
 				break;
-			case ValueKind.Single:
+			case ValueKind.Float:
 				// Floating values are truncated toward zero, so 3.9 is stored as 3.
 				SetValue((nuint) (ulong) ((FloatHolder) _aj_value).GetValue());
 				break;
