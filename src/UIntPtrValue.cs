@@ -51,6 +51,9 @@ internal sealed class UIntPtrValue : ValueHolder {
 				// value.
 				SetValue((nuint) (uint) ((SByteBox) _aj_value).GetValue());
 				break;
+			case ValueKind.IntPtr:
+				SetValue((nuint) (nint) ((IntPtrValue) _aj_value).GetValue());
+				break;
 			case ValueKind.NativeInt:
 				SetValue((nuint) ((NativeIntValue) _aj_value).GetValue());
 				break;
@@ -61,10 +64,14 @@ internal sealed class UIntPtrValue : ValueHolder {
 				SetValue((nuint) ((ULongValue) _aj_value).Value());
 				break;
 			case ValueKind.Constant:
-				SetValue((nuint) ((ConstantCell) _aj_value).GetValue());
+				object constant = ((ConstantCell) _aj_value).GetValue();
+				SetValue(constant is nuint native ? native : (nuint) System.Convert.ToUInt64(constant));
+				break;
+			case ValueKind.Single:
+				// Floating values are truncated toward zero, so 3.9 is stored as 3.
+				SetValue((nuint) (ulong) ((SingleValue) _aj_value).GetValue());
 				break;
 			case ValueKind.Float:
-				// Floating values are truncated toward zero, so 3.9 is stored as 3.
 				SetValue((nuint) (ulong) ((FloatHolder) _aj_value).GetValue());
 				break;
 			case ValueKind.Double:

@@ -39,8 +39,14 @@ public class ValueHolderTests {
 		Assert.Equal((nuint) 0xFFFFFFFF, value.GetValue());
 		value.Merge(Holder<FloatHolder>(3.9f));
 		Assert.Equal((nuint) 3, value.GetValue());
+		value.Merge(Holder<SingleValue>(2.9f));
+		Assert.Equal((nuint) 2, value.GetValue());
 		value.Merge(Holder<NativeIntValue>((nint) 5));
 		Assert.Equal((nuint) 5, value.GetValue());
+		value.Merge(Holder<IntPtrValue>(new IntPtr(4)));
+		Assert.Equal((nuint) 4, value.GetValue());
+		value.Merge(Holder<ConstantCell>(8));
+		Assert.Equal((nuint) 8, value.GetValue());
 		value.SetValue((object) (nuint) 6);
 		Assert.Equal((nuint) 6, value.GetValue());
 	}
@@ -91,7 +97,7 @@ public class ValueHolderTests {
 		}
 		Rejects(Holder<ByteValue>(5), Holder<StringValue>("x", "source tag"));
 		Rejects(Holder<ULongValue>(5), Holder<StringValue>("x", "source tag"));
-		Rejects(Holder<UIntPtrValue>((nuint) 5), Holder<IntPtrValue>(new IntPtr(1), "source tag"));
+		Rejects(Holder<UIntPtrValue>((nuint) 5), Holder<ShortVariant>((short) 1, "source tag"));
 		Rejects(Holder<StringValue>("old"), Holder<IntegerValue>(1, "source tag"));
 		var slot = new ArrayValue2();
 		slot.SetData(new[] { 5 });
