@@ -33,8 +33,8 @@ internal sealed class ArrayValue2 : EquatableValue {
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	public override void SetElement(object _aj_value) {
-		GetData().SetValue(_aj_value, index);
+	public override void SetElement(object value) {
+		GetData().SetValue(value, index);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -42,13 +42,13 @@ internal sealed class ArrayValue2 : EquatableValue {
 		return ValueKind.ArrayElement;
 	}
 
-	public override ValueHolder Merge(ValueHolder _aj_value) {
-		SetTag(_aj_value.GetTag());
-		if (_aj_value.GetKind() != ValueKind.ArrayElement) {
+	public override ValueHolder Merge(ValueHolder value) {
+		SetTag(value.GetTag());
+		if (value.GetKind() != ValueKind.ArrayElement) {
 			throw new System.ArgumentOutOfRangeException();
 		}
 		// Only the reference to the array is shared, so both holders then see the same element.
-		ArrayValue2 source = (ArrayValue2) _aj_value;
+		ArrayValue2 source = (ArrayValue2) value;
 		SetData(source.GetData());
 		SetIndex(source.GetIndex());
 		SetParent(source.GetParent());
@@ -64,8 +64,8 @@ internal sealed class ArrayValue2 : EquatableValue {
 		return cloneObject;
 	}
 
-	public override bool IsSameAs(EquatableValue _aj_operand) {
-		ArrayValue2 arrayOperand = (ArrayValue2) _aj_operand;
+	public override bool IsSameAs(EquatableValue operand) {
+		ArrayValue2 arrayOperand = (ArrayValue2) operand;
 		// Two holders are equal only if they point at the same slot of the same array instance;
 		// equal contents in different arrays do not count.
 		return GetIndex() == arrayOperand.GetIndex() && ReferenceEquals(GetData(), arrayOperand.GetData());

@@ -11,8 +11,8 @@ internal sealed class BoolHolder : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (bool) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (bool) value;
 	}
 }
 
@@ -27,8 +27,8 @@ internal sealed class BoolValue : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (bool) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (bool) value;
 	}
 }
 
@@ -43,8 +43,8 @@ internal sealed class ShortVariant : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (short) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (short) value;
 	}
 }
 
@@ -59,8 +59,8 @@ internal sealed class IntegerValue : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (int) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (int) value;
 	}
 }
 
@@ -75,8 +75,8 @@ internal sealed class Int64Value : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (long) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (long) value;
 	}
 }
 
@@ -91,8 +91,8 @@ internal sealed class SingleValue : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (float) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (float) value;
 	}
 }
 
@@ -107,8 +107,8 @@ internal sealed class FloatHolder : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (float) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (float) value;
 	}
 }
 
@@ -123,8 +123,8 @@ internal sealed class DoubleHolder : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (double) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (double) value;
 	}
 }
 
@@ -139,8 +139,8 @@ internal sealed class IntPtrValue : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (System.IntPtr) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (System.IntPtr) value;
 	}
 }
 
@@ -155,8 +155,8 @@ internal sealed class NativeIntValue : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (nint) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (nint) value;
 	}
 }
 
@@ -171,8 +171,8 @@ internal sealed class SByteBox : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = (sbyte) _aj_value;
+	public override void SetValue(object value) {
+		storedValue = (sbyte) value;
 	}
 }
 
@@ -187,7 +187,7 @@ internal sealed class ConstantCell : ValueHolder {
 	public override object GetBoxedValue() {
 		return storedValue;
 	}
-	public override void SetValue(object _aj_value) {
-		storedValue = _aj_value;
+	public override void SetValue(object value) {
+		storedValue = value;
 	}
 }

@@ -16,25 +16,25 @@ internal sealed class StringValue : ValueHolder {
 		return GetText();
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	public override void SetValue(object _aj_value) {
+	public override void SetValue(object value) {
 		// Throws InvalidCastException for any non-string other than null.
-		SetText((string) _aj_value);
+		SetText((string) value);
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind GetKind() {
 		return ValueKind.String;
 	}
-	public override ValueHolder Merge(ValueHolder _aj_value) {
-		SetTag(_aj_value.GetTag());
-		switch (_aj_value.GetKind()) {
+	public override ValueHolder Merge(ValueHolder source) {
+		SetTag(source.GetTag());
+		switch (source.GetKind()) {
 			default:
 				throw new System.ArgumentOutOfRangeException();
 			case ValueKind.String:
-				SetText(((StringValue) _aj_value).GetText());
+				SetText(((StringValue) source).GetText());
 				break;
 			case ValueKind.Constant:
 				// A constant that does not hold a string makes this cast throw.
-				SetText((string) ((ConstantCell) _aj_value).GetValue());
+				SetText((string) ((ConstantCell) source).GetValue());
 				break;
 		}
 		return this;

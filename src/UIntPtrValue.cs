@@ -22,64 +22,64 @@ internal sealed class UIntPtrValue : ValueHolder {
 		return GetValue();
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	public override void SetValue(object _aj_value) {
-		SetValue((nuint) _aj_value);
+	public override void SetValue(object value) {
+		SetValue((nuint) value);
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind GetKind() {
 		return ValueKind.UIntPtr;
 	}
-	public override ValueHolder Merge(ValueHolder _aj_value) {
+	public override ValueHolder Merge(ValueHolder source) {
 		// The tag is taken from the source before the kind is checked, so it stays changed even
 		// when the kind is rejected.
-		SetTag(_aj_value.GetTag());
-		switch (_aj_value.GetKind()) {
+		SetTag(source.GetTag());
+		switch (source.GetKind()) {
 			default:
 				throw new System.ArgumentOutOfRangeException();
 			case ValueKind.UIntPtr:
-				SetValue(((UIntPtrValue) _aj_value).GetValue());
+				SetValue(((UIntPtrValue) source).GetValue());
 				break;
 			case ValueKind.Byte:
-				SetValue((nuint) ((ByteValue) _aj_value).Value());
+				SetValue((nuint) ((ByteValue) source).Value());
 				break;
 			case ValueKind.Int32:
 				// Going through ulong reinterprets negatives: -1 becomes all ones, not an error.
-				SetValue((nuint) (ulong) ((IntegerValue) _aj_value).GetValue());
+				SetValue((nuint) (ulong) ((IntegerValue) source).GetValue());
 				break;
 			case ValueKind.SByte:
 				// Through uint, an sbyte of -1 becomes 0xFFFFFFFF, not a full-width all-ones
 				// value.
-				SetValue((nuint) (uint) ((SByteBox) _aj_value).GetValue());
+				SetValue((nuint) (uint) ((SByteBox) source).GetValue());
 				break;
 			case ValueKind.IntPtr:
-				SetValue((nuint) (nint) ((IntPtrValue) _aj_value).GetValue());
+				SetValue((nuint) (nint) ((IntPtrValue) source).GetValue());
 				break;
 			case ValueKind.NativeInt:
-				SetValue((nuint) ((NativeIntValue) _aj_value).GetValue());
+				SetValue((nuint) ((NativeIntValue) source).GetValue());
 				break;
 			case ValueKind.Int64:
-				SetValue((nuint) (ulong) ((Int64Value) _aj_value).GetLongValue());
+				SetValue((nuint) (ulong) ((Int64Value) source).GetLongValue());
 				break;
 			case ValueKind.UInt64:
-				SetValue((nuint) ((ULongValue) _aj_value).Value());
+				SetValue((nuint) ((ULongValue) source).Value());
 				break;
 			case ValueKind.Constant:
-				object constant = ((ConstantCell) _aj_value).GetValue();
+				object constant = ((ConstantCell) source).GetValue();
 				SetValue(constant is nuint native ? native : (nuint) System.Convert.ToUInt64(constant));
 				break;
 			case ValueKind.Single:
 				// Floating values are truncated toward zero, so 3.9 is stored as 3.
-				SetValue((nuint) (ulong) ((SingleValue) _aj_value).GetValue());
+				SetValue((nuint) (ulong) ((SingleValue) source).GetValue());
 				break;
 			case ValueKind.Float:
-				SetValue((nuint) (ulong) ((FloatHolder) _aj_value).GetValue());
+				SetValue((nuint) (ulong) ((FloatHolder) source).GetValue());
 				break;
 			case ValueKind.Double:
-				SetValue((nuint) (ulong) ((DoubleHolder) _aj_value).GetValue());
+				SetValue((nuint) (ulong) ((DoubleHolder) source).GetValue());
 				break;
 			case ValueKind.Boolean:
 				// true is stored as 1 and false as 0.
-				SetValue((nuint) System.Convert.ToUInt64(((BoolValue) _aj_value).GetValue()));
+				SetValue((nuint) System.Convert.ToUInt64(((BoolValue) source).GetValue()));
 				break;
 		}
 		return this;

@@ -16,15 +16,15 @@ internal abstract class ValueHolder {
 
 	public abstract object GetBoxedValue();
 
-	public abstract void SetValue(object _aj_value);
+	public abstract void SetValue(object value);
 
 	public virtual bool IsEmpty() {
 		return false;
 	}
 
-	public virtual ValueHolder Merge(ValueHolder _aj_value) {
-		SetTag(_aj_value.GetTag());
-		SetValue(_aj_value.GetBoxedValue());
+	public virtual ValueHolder Merge(ValueHolder source) {
+		SetTag(source.GetTag());
+		SetValue(source.GetBoxedValue());
 		return this;
 	}
 
@@ -49,16 +49,16 @@ internal abstract class EquatableValue : ValueHolder {
 
 	public abstract object GetElement();
 
-	public abstract void SetElement(object _aj_value);
+	public abstract void SetElement(object value);
 
-	public abstract bool IsSameAs(EquatableValue _aj_operand);
+	public abstract bool IsSameAs(EquatableValue operand);
 
 	public override object GetBoxedValue() {
 		return GetElement();
 	}
 
-	public override void SetValue(object _aj_value) {
-		SetElement(_aj_value);
+	public override void SetValue(object value) {
+		SetElement(value);
 	}
 }
 
