@@ -25,19 +25,16 @@ internal sealed class ArrayValue2 : EquatableValue {
 		index = value;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
 	public override object GetElement() {
 		// The long overload of Array.GetValue works only on one-dimensional arrays and throws if
 		// index is out of range.
 		return GetData().GetValue(index);
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
 	public override void SetElement(object value) {
 		GetData().SetValue(value, index);
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind GetKind() {
 		return ValueKind.ArrayElement;
 	}

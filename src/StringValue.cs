@@ -11,16 +11,13 @@ internal sealed class StringValue : ValueHolder {
 	public void SetText(string value) {
 		text = value;
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override object GetBoxedValue() {
 		return GetText();
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override void SetValue(object value) {
 		// Throws InvalidCastException for any non-string other than null.
 		SetText((string) value);
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind GetKind() {
 		return ValueKind.String;
 	}

@@ -17,15 +17,12 @@ internal sealed class UIntPtrValue : ValueHolder {
 		cloneObject.SetTag(GetTag());
 		return cloneObject;
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override object GetBoxedValue() {
 		return GetValue();
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override void SetValue(object value) {
 		SetValue((nuint) value);
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind GetKind() {
 		return ValueKind.UIntPtr;
 	}
