@@ -98,7 +98,7 @@ sealed class ByteValue : ValueHolder // uint8
 
             case ValueKind.BoolValue:
                 {
-                    Value(System.Convert.ToByte((object)((BoolValue)source).GetValue()));
+                    Value(System.Convert.ToByte(((BoolValue)source).GetValue()));
                     break;
                 }
 
@@ -228,13 +228,13 @@ sealed class ULongValue : ValueHolder // uint64
         {
             case ValueKind.Bool:
                 {
-                    Value((ulong)System.Convert.ToByte(((BoolHolder)source).GetValue()));
+                    Value(System.Convert.ToByte(((BoolHolder)source).GetValue()));
                     break;
                 }
 
             case ValueKind.Byte:
                 {
-                    Value((ulong)((ByteValue)source).Value());
+                    Value(((ByteValue)source).Value());
                     break;
                 }
 
@@ -282,7 +282,7 @@ sealed class ULongValue : ValueHolder // uint64
 
             case ValueKind.BoolValue:
                 {
-                    Value(System.Convert.ToUInt64((object)((BoolValue)source).GetValue()));
+                    Value(System.Convert.ToUInt64(((BoolValue)source).GetValue()));
                     break;
                 }
 
@@ -302,7 +302,7 @@ sealed class ULongValue : ValueHolder // uint64
 
             case ValueKind.UIntPtr:
                 {
-                    Value((ulong)((UIntPtrValue)source).GetValue());
+                    Value(((UIntPtrValue)source).GetValue());
                     break;
                 }
 

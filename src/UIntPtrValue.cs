@@ -37,7 +37,7 @@ internal sealed class UIntPtrValue : ValueHolder {
 				SetValue(((UIntPtrValue) source).GetValue());
 				break;
 			case ValueKind.Byte:
-				SetValue((nuint) ((ByteValue) source).Value());
+				SetValue(((ByteValue) source).Value());
 				break;
 			case ValueKind.Int32:
 				// Going through ulong reinterprets negatives: -1 becomes all ones, not an error.
