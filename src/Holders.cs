@@ -1,4 +1,4 @@
-// The holders of the interpreter's other kinds, as the holders beside them read them.
+// The holders of the interpreter's other kinds.
 
 internal sealed class BoolHolder : ValueHolder {
 	private bool storedValue;

@@ -36,7 +36,7 @@ public class ValueHolderTests {
 		value.Merge(Holder<IntegerValue>(-1));
 		Assert.Equal(~(nuint) 0, value.GetValue());
 		value.Merge(Holder<SByteBox>((sbyte) -1));
-		Assert.Equal((nuint) 0xFFFFFFFF, value.GetValue());
+		Assert.Equal((nuint) uint.MaxValue, value.GetValue());
 		value.Merge(Holder<FloatHolder>(3.9f));
 		Assert.Equal((nuint) 3, value.GetValue());
 		value.Merge(Holder<SingleValue>(2.9f));
